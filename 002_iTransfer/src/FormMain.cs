@@ -75,7 +75,7 @@ namespace iTransfer
         private ToolStripMenuItem miInvertSelection;
         private ToolStripMenuItem miClearSelection;
         private ImageList ilTreeView;
-        private Config configJalbevo;
+        private Config configCucu;
         private MenuStrip ms;
         private ToolStripMenuItem miFile;
         private ToolStripMenuItem miFileExportAllPhotos;
@@ -151,7 +151,7 @@ namespace iTransfer
         private Label lblSearch;
         private JcTextBox tbSearch;
         private JcButton btnPlay;
-        private JalbevoShareware swJalbevo;
+        private CucuShareware swCucu;
         private ToolStripMenuItem miFileOpenFolderMusic;
         private ToolStripMenuItem miFileOpenFolderMovies;
         private ToolStripMenuItem miFileOpenFolderPlaylists;
@@ -173,8 +173,8 @@ namespace iTransfer
         private JcButton btnClose;
         private JcButton btnMax;
         private JcButton btnMin;
-        private Config configMelmeno;
-        private JcShareware swMelmeno;
+        private Config configAnio;
+        private JcShareware swAnio;
         private JcUpdateDetector ud;
         private LinkLabel llWebsite;
         private ToolStripMenuItem miFileExportAllVoiceMemos;
@@ -286,8 +286,8 @@ namespace iTransfer
         {
             JcUtility.ClearLog();
             UpdateForm();
-            _config             = configMelmeno;
-            ed.Shareware        = swMelmeno;
+            _config             = configAnio;
+            ed.Shareware        = swAnio;
             llWebsite.Text      = "http://www.vendor.example";
             JcLang.Current      = _config.Language;
             JcSkin.Current      = _config.Skin;
@@ -316,19 +316,19 @@ namespace iTransfer
                 MessageBox.Show(JcLang.GetString("AppleMobileDeviceNotFoundText"), JcLang.GetString("AppleMobileDeviceNotFoundCaption"), MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 Environment.Exit(0);
             }
-            swMelmeno.ShowForDate();
-            if (swMelmeno.IsExpired())
+            swAnio.ShowForDate();
+            if (swAnio.IsExpired())
             {
                 Environment.Exit(0);
             }
-            if (swMelmeno.IsRegistered())
+            if (swAnio.IsRegistered())
             {
                 miBuyNow.Visible = false;
             }
             // The trial number limit caps how many items can be selected in both the list view and
             // the image view.
-            lv.SelectLimit            = swMelmeno.GetNumberLimit();
-            iv.SelectLimit            = swMelmeno.GetNumberLimit();
+            lv.SelectLimit            = swAnio.GetNumberLimit();
+            iv.SelectLimit            = swAnio.GetNumberLimit();
             btnStart.Image            = ImageStart1;
             btnStart.HoverImage       = ImageStart2;
             btnStart.DisableImage     = ImageStart3;
@@ -741,10 +741,10 @@ namespace iTransfer
         {
             using (JcFormAbout dlg = new JcFormAbout())
             {
-                dlg.Shareware       = swMelmeno;
+                dlg.Shareware       = swAnio;
                 dlg.ShowDialog();
             }
-            if (swMelmeno.IsRegistered())
+            if (swAnio.IsRegistered())
             {
                 miBuyNow.Visible    = false;
             }
@@ -752,8 +752,8 @@ namespace iTransfer
 
         private void miBuyNow_Click(object sender, EventArgs e)
         {
-            swMelmeno.ShowTrial();
-            if (swMelmeno.IsRegistered())
+            swAnio.ShowTrial();
+            if (swAnio.IsRegistered())
             {
                 miBuyNow.Visible = false;
             }
