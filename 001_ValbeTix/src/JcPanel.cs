@@ -62,7 +62,7 @@ namespace ValbeTix
         [Browsable(true)]
         public override string Text
         {
-            get { return _text; }
+            get { return _text ?? ""; } // Mono reads the caption when it creates the window and refuses null
             set
             {
                 _text = value;
