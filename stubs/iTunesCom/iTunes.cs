@@ -1,7 +1,8 @@
 /*
- * Plain stand-in for the iTunes COM wrapper: there is no iTunes here. It reports iTunes as found
- * and new enough, and "adding a file to the library" appends the file's path to the library file
- * that ITRANSFER_ITUNES_LIBRARY names (default: itunes-library.txt in the working folder).
+ * Plain stand-in for the iTunes COM wrapper: there is no iTunes here. Its "library" is the file
+ * that ITRANSFER_ITUNES_LIBRARY names (default: itunes-library.txt in the working folder). iTunes
+ * counts as found when that file's folder exists, and always new enough; "adding a file to the
+ * library" appends the file's path to it.
  */
 using System;
 using System.IO;
@@ -12,7 +13,17 @@ namespace iTunesCom
     {
         public static bool Detect()
         {
-            return true;
+            string folder = Path.GetDirectoryName(Path.GetFullPath(Library));
+            return Directory.Exists(folder);
+        }
+
+        private static string Library
+        {
+            get
+            {
+                string library = Environment.GetEnvironmentVariable("ITRANSFER_ITUNES_LIBRARY");
+                return string.IsNullOrEmpty(library) ? "itunes-library.txt" : library;
+            }
         }
 
         public static bool CheckVersion()
@@ -22,8 +33,7 @@ namespace iTunesCom
 
         public void AddFile(string path)
         {
-            string library = Environment.GetEnvironmentVariable("ITRANSFER_ITUNES_LIBRARY");
-            File.AppendAllText(string.IsNullOrEmpty(library) ? "itunes-library.txt" : library, path + Environment.NewLine);
+            File.AppendAllText(Library, path + Environment.NewLine);
         }
     }
 }
