@@ -158,8 +158,13 @@ namespace IPod
 
         public static void Uninit()
         {
+            // Notifications end here: the watcher stops and the listeners and known devices are
+            // dropped, so a later Init reports the connected devices afresh.
             if (_watcher != null) _watcher.Dispose();
             _watcher = null;
+            DeviceConnected = null;
+            DeviceDisconnected = null;
+            lock (_connected) _connected.Clear();
         }
 
         private static void Poll(object state)
