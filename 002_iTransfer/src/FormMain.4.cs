@@ -213,6 +213,8 @@ namespace iTransfer
         {
             iv.Clear();
             lv.Items.Clear();
+            // Mono selects a neighbour while the selected node is removed; nothing is selected first.
+            tv.SelectedNode = null;
             tv.Nodes.Clear();
             // load device
             if (_device != null)

@@ -64,7 +64,8 @@ namespace iTransfer.Tests
                     if (f == Form || !f.Visible || f.Tag as string == "answered") continue;
                     f.Tag = "answered";
                     Dialogs.Add(f.GetType().Name + ": " + f.Text);
-                    if (!Answer(f)) f.Close();
+                    try { if (!Answer(f)) f.Close(); }
+                    catch (Exception e) { Dialogs.Add("Error: " + e); f.Close(); }
                 }
             };
             _timer.Start();
@@ -79,6 +80,19 @@ namespace iTransfer.Tests
                 p.SetValue(config, Path.Combine(Backup, p.Name.Replace("BackupLocation", "")));
             Form.Show();
             Wait(() => Get<ComboBox>("cmbDevice").Items.Count > 0 && Get<ListView>("lv").Items.Count > 0);
+        }
+
+        /// <summary>Closes the window and starts the program again, as a user does.</summary>
+        public void Restart()
+        {
+            Form.Close();
+            Pump(200);
+            // The closed window's single-instance lock lives until its process ends, so the new
+            // start takes its lock in another temp folder, as a new process would.
+            string tmp = Path.Combine(Root, "tmp" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(tmp);
+            Set("TMPDIR", tmp);
+            Start();
         }
 
         public static void Set(string name, string value) { Environment.SetEnvironmentVariable(name, value); }
@@ -148,7 +162,7 @@ namespace iTransfer.Tests
 
         public void Dispose()
         {
-            _timer.Stop();
+            _timer.Stop(); foreach (string d in Dialogs) Console.WriteLine("DIALOG " + d);
             if (Form != null && !Form.IsDisposed) { Form.Close(); Pump(200); Form.Dispose(); }
             try { Directory.Delete(Root, true); } catch { }
         }

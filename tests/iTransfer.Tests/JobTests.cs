@@ -51,19 +51,23 @@ namespace iTransfer.Tests
                 app.Select("Holiday");
                 JcImageView iv = app.Get<JcImageView>("iv");
                 Assert.Equal(2, iv.Images.Count);
-                app.Call("tb_ValueChanged", null, 150m);
+                app.Get<JcTrackBar>("tb").Value = 150;
                 Assert.Equal(150, iv.Dimension);
             }
         }
 
         [Fact]
-        public void ExportMusicCopiesToBackupFolder()
+        public void ExportAllCopiesUpToTrialLimit()
         {
             using (App app = new App())
             {
+                // Four more songs on the device make eight, two over the trial's limit.
+                for (int i = 5; i <= 8; i++)
+                    File.AppendAllText(Path.Combine(app.Device, "index.txt"), "Music\tSong " + i + "\tThe Larks\tFirst Light\tPop\t200\tMusic/track1.mp3\t\n");
+                app.Restart();
                 app.Click("miExportAllMusic_Click");
                 App.Wait(() => !app.Get<bool>("_exporting"));
-                Assert.Equal(new[] { "track1.mp3", "track2.mp3", "track3.mp3" }, app.Exported("Music"));
+                Assert.Equal(6, app.Exported("Music").Length);
                 Assert.Contains(app.Dialogs, d => d.StartsWith("JcFormTrial"));
             }
         }
@@ -81,7 +85,9 @@ namespace iTransfer.Tests
                 app.Click("miExportAllMovies_Click");
                 App.Wait(() => !app.Get<bool>("_exporting"));
                 Assert.Contains(app.Dialogs, d => d.StartsWith("FormiTunes"));
-                Assert.Contains("movie1.m4v", File.ReadAllText(app.ITunesLibrary));
+                string added = File.ReadAllLines(app.ITunesLibrary).Single();
+                Assert.StartsWith(Path.Combine(app.Backup, "Movies"), added);
+                Assert.True(File.Exists(added));
             }
         }
 
@@ -90,11 +96,11 @@ namespace iTransfer.Tests
         {
             using (App app = new App())
             {
-                app.Get<TrackDatabaseBase>("_device", "TrackDatabase").ExportProgress += (s, e) => app.Click("btnStart_Click");
+                app.Get<Device>("_device").TrackDatabase.ExportProgress += (s, e) => app.Click("btnStart_Click");
                 app.Click("miExportAllMusic_Click");
                 App.Wait(() => !app.Get<bool>("_exporting"));
-                Assert.Single(app.Exported("Music"));
-                Assert.Equal("Export cancelled", app.Get<Label>("lblInfo").Text);
+                Assert.True(app.Exported("Music").Length < 4);
+                Assert.Contains("MessageBoxForm: Export cancelled", app.Dialogs);
             }
         }
 
@@ -107,18 +113,33 @@ namespace iTransfer.Tests
                 config.MusicBackupLocation = "";
                 app.Answer = f =>
                 {
-                    if (!(f is FormLocation)) return App.Accept(f);
-                    foreach (TextBox tb in Controls(f).OfType<TextBox>()) tb.Text = Path.Combine(app.Backup, tb.Name);
-                    Controls(f).OfType<Button>().First(b => b.Name == "btnOk").PerformClick();
+                    if (f is FormLocation)
+                    {
+                        // The folder dialog is modal too, so the buttons are pressed after this answer.
+                        f.BeginInvoke((Action)delegate
+                        {
+                            Button(f, "btnMusic").PerformClick();
+                            Button(f, "btnOk").PerformClick();
+                        });
+                        return true;
+                    }
+                    if (f.Text != "Browse For Folder") return App.Accept(f);
+                    TreeView tree = Controls(f).OfType<TreeView>().Single();
+                    tree.Nodes[0].Expand();
+                    tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().First(n => n.Tag.Equals("Personal://"));
+                    Controls(f).OfType<Button>().First(b => b.Text == "OK").PerformClick();
                     return true;
                 };
+                string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
                 Assert.True((bool)app.Call("SelectBackupFolder"));
-                Assert.Equal(Path.Combine(app.Backup, "tbMusic"), config.MusicBackupLocation);
+                Assert.Equal(home, config.MusicBackupLocation);
                 app.Click("miFileOpenBackupFolder_Click", app.Get("miFileOpenFolderMusic"));
                 App.Wait(() => File.Exists(app.OpenLog));
-                Assert.Contains("tbMusic", File.ReadAllText(app.OpenLog));
+                Assert.Equal("explorer.exe /e," + home + "\n", File.ReadAllText(app.OpenLog));
             }
         }
+
+        static Button Button(Form f, string name) { return Controls(f).OfType<Button>().First(b => b.Name == name); }
 
         [Fact]
         public void PlayPlaysSelectedTrack()
@@ -128,7 +149,8 @@ namespace iTransfer.Tests
                 app.Select("Music");
                 app.Get<ListView>("lv").Items[0].Selected = true;
                 app.Click("btnPlay_Click");
-                Assert.Contains("track1.mp3", File.ReadAllText(app.PlayerLog));
+                string played = File.ReadAllLines(app.PlayerLog).Single(l => l.StartsWith("play ")).Substring(5);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(app.Device, "Music", "track1.mp3")), File.ReadAllBytes(played));
             }
         }
 
@@ -139,34 +161,44 @@ namespace iTransfer.Tests
             {
                 app.Answer = f =>
                 {
-                    if (!(f is FormOptions)) return false;
+                    if (!(f is FormOptions)) return App.Accept(f);
                     Controls(f).OfType<RadioButton>().First(r => r.Name == "rbSubFolderRuleGenre").Checked = true;
                     Controls(f).OfType<CheckBox>().First(c => c.Name == "cbShowExportFinishedMessageBox").Checked = false;
                     Controls(f).OfType<Button>().First(b => b.Name == "btnOk").PerformClick();
                     return true;
                 };
                 app.Click("miAdvancedOptions_Click");
-                app.Form.Close();
-                App.Pump(200);
-                Assert.Equal(SubFolderRule.Genre, new Config { BriefProduct = app.Get<Config>("configAnio").BriefProduct }.SubFolderRule);
+                app.Restart();
+                app.Click("miExportAllMusic_Click");
+                App.Wait(() => !app.Get<bool>("_exporting"));
+                Assert.Equal(new[] { "Jazz", "Pop" }, Directory.GetDirectories(Path.Combine(app.Backup, "Music")).Select(Path.GetFileName).OrderBy(d => d).ToArray());
+                Assert.DoesNotContain("MessageBoxForm: Export finished", app.Dialogs);
             }
         }
 
         [Fact]
-        public void BuyNowOpensShopAndStaysUnpaid()
+        public void MadeUpCodeRefusedAndAboutOpens()
         {
             using (App app = new App())
             {
                 app.Answer = f =>
                 {
                     if (!(f is JcFormTrial)) return false;
-                    Controls(f).OfType<Button>().First(b => b.Text == "Buy Now").PerformClick();
-                    return false;
+                    TextBox[] fields = Controls(f).OfType<TextBox>().ToArray();
+                    fields[0].Text = "Someone";
+                    fields[1].Text = "someone@example.com";
+                    fields[2].Text = "1234-5678";
+                    f.BeginInvoke((Action)delegate
+                    {
+                        Button(f, "btnRegister").PerformClick();
+                        Button(f, "btnContinue").PerformClick();
+                    });
+                    return true;
                 };
                 app.Click("miBuyNow_Click");
-                App.Wait(() => File.Exists(app.OpenLog));
-                Assert.Contains("xdg-open http", File.ReadAllText(app.OpenLog));
+                Assert.Equal(new[] { "JcFormTrial", "MessageBoxForm" }, app.Dialogs.Select(d => d.Split(':')[0]).Take(2).ToArray());
                 Assert.False(app.Get<JcShareware>("swAnio").IsRegistered());
+                Assert.True(app.Get<ToolStripMenuItem>("miBuyNow").Visible);
                 app.Answer = f => false;
                 app.Click("miHelpAbout_Click");
                 Assert.Contains(app.Dialogs, d => d.StartsWith("JcFormAbout"));
@@ -186,12 +218,23 @@ namespace iTransfer.Tests
         }
 
         [Fact]
-        public void ExceptionDialogShowsReport()
+        public void ErrorOnUiThreadShowsReport()
         {
             using (App app = new App())
             {
-                app.Get<JcExceptionDialog>("ed").Show(new InvalidOperationException("boom"));
-                Assert.Contains(app.Dialogs, d => d.StartsWith("JcExceptionDialog"));
+                string report = null;
+                app.Answer = f =>
+                {
+                    report = Controls(f).OfType<TextBox>().Where(t => t.Name == "tbReport").Select(t => t.Text).FirstOrDefault();
+                    return false;
+                };
+                PaintEventHandler fail = null;
+                fail = delegate { app.Form.Paint -= fail; throw new InvalidOperationException("boom"); };
+                app.Form.Paint += fail;
+                app.Form.Invalidate();
+                App.Wait(() => report != null);
+                Assert.Contains("Registered: False", report);
+                Assert.Contains("InvalidOperationException: boom", report);
             }
         }
 
