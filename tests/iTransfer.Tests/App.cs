@@ -162,7 +162,7 @@ namespace iTransfer.Tests
 
         public void Dispose()
         {
-            _timer.Stop(); foreach (string d in Dialogs) Console.WriteLine("DIALOG " + d);
+            _timer.Stop();
             if (Form != null && !Form.IsDisposed) { Form.Close(); Pump(200); Form.Dispose(); }
             try { Directory.Delete(Root, true); } catch { }
         }
