@@ -55,6 +55,7 @@ namespace iTransfer.Tests
             Set("ITRANSFER_OPEN_LOG", OpenLog);
             Set("ITRANSFER_PLAYER_LOG", PlayerLog);
             Set("ITRANSFER_ITUNES_LIBRARY", ITunesLibrary);
+            Set("ITRANSFER_UPDATE_LOG", Path.Combine(Root, "update.log"));
             Set("PATH", Path.Combine(Repo, "stubs", "bin") + ":" + Environment.GetEnvironmentVariable("PATH"));
             _timer.Interval = 100;
             _timer.Tick += delegate

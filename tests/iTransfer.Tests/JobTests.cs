@@ -21,6 +21,9 @@ namespace iTransfer.Tests
                 Assert.Equal("Default", JcSkin.Current);
                 Assert.Equal("device", app.Get<ComboBox>("cmbDevice").Items[0].ToString());
                 Assert.Contains(App.All(app.Get<TreeView>("tv").Nodes), n => n.Text == "Music (4)");
+                string updateLog = Path.Combine(app.Root, "update.log");
+                App.Wait(() => File.Exists(updateLog));
+                Assert.Contains("JcCheckVersion", File.ReadAllText(updateLog));
             }
         }
 
