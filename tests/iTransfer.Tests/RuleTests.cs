@@ -1,4 +1,6 @@
+using System;
 using System.IO;
+using Microsoft.Win32;
 using System.Linq;
 using System.Windows.Forms;
 using ValbeTix;
@@ -6,7 +8,7 @@ using Xunit;
 
 namespace iTransfer.Tests
 {
-    /// <summary>The rules the exports rest on: a file that already exists on the second export.</summary>
+    /// <summary>The rules the jobs rest on: the trial's days, a missing language key, a file that already exists.</summary>
     [Collection("UI")]
     public class RuleTests
     {
@@ -49,6 +51,47 @@ namespace iTransfer.Tests
                 ExportMovies(app);
                 Assert.Single(app.Exported("Movies"));
                 Assert.Equal(CopyRule.NotSure, app.Get<Config>("configAnio").CopyRule);
+            }
+        }
+    
+        /// <summary>Trial data as the check itself stores it, with the last day it counted.</summary>
+        static JcShareware Trial(DateTime? lastDate)
+        {
+            string id = Guid.NewGuid().ToString("B");
+            if (lastDate != null)
+            {
+                JcSharewareInfo info = new JcSharewareInfo { Name = "", Email = "", Code = "", TrialCount = 30, LastDate = lastDate.Value };
+                using (RegistryKey key = Registry.CurrentUser.CreateSubKey("CLSID\\" + id + "\\Data"))
+                    key.SetValue("Data", JcUtility.StructToBytes(info), RegistryValueKind.Binary);
+            }
+            return new JcShareware { ProductId = id, TrialDays = 30, NumberLimit = 6 };
+        }
+
+        [Fact]
+        public void TrialCountsDaysAndExpires()
+        {
+            JcShareware fresh = Trial(null);
+            Assert.Equal(30, fresh.GetDaysLeft());
+            Assert.Equal(6, fresh.GetNumberLimit());
+            Assert.Equal(20, Trial(DateTime.Now.AddDays(-10.5)).GetDaysLeft());
+            Assert.True(Trial(DateTime.Now.AddDays(-31)).IsExpired());
+            // A clock turned back ends the trial too.
+            Assert.True(Trial(DateTime.Now.AddDays(2)).IsExpired());
+        }
+
+        [Fact]
+        public void MissingLanguageKeyFallsBackToEnglish()
+        {
+            string before = JcLang.Current;
+            try
+            {
+                JcLang.Current = "Partial";
+                Assert.Equal("Fichier", JcLang.GetString("miFile"));
+                Assert.Equal("Advanced", JcLang.GetString("Advanced"));
+            }
+            finally
+            {
+                JcLang.Current = before;
             }
         }
     }
