@@ -113,6 +113,13 @@ namespace iTransfer.Tests
 
         public void Click(string handler, object sender = null) { Call(handler, sender, EventArgs.Empty); }
 
+        /// <summary>Runs an export menu's handler and waits until the export has ended.</summary>
+        public void Export(string handler)
+        {
+            Click(handler);
+            Wait(() => !Get<bool>("_exporting"));
+        }
+
         /// <summary>Selects the tree node whose text starts with text and waits for its list.</summary>
         public void Select(string text)
         {

@@ -68,8 +68,7 @@ namespace iTransfer.Tests
                 for (int i = 5; i <= 8; i++)
                     File.AppendAllText(Path.Combine(app.Device, "index.txt"), "Music\tSong " + i + "\tThe Larks\tFirst Light\tPop\t200\tMusic/track1.mp3\t\n");
                 app.Restart();
-                app.Click("miExportAllMusic_Click");
-                App.Wait(() => !app.Get<bool>("_exporting"));
+                app.Export("miExportAllMusic_Click");
                 Assert.Equal(6, app.Exported("Music").Length);
                 Assert.Contains(app.Dialogs, d => d.StartsWith("JcFormTrial"));
             }
@@ -85,8 +84,7 @@ namespace iTransfer.Tests
                     if (f is FormExportMode) ((FormExportMode)f).ToiTunes = true;
                     return App.Accept(f);
                 };
-                app.Click("miExportAllMovies_Click");
-                App.Wait(() => !app.Get<bool>("_exporting"));
+                app.Export("miExportAllMovies_Click");
                 Assert.Contains(app.Dialogs, d => d.StartsWith("FormiTunes"));
                 string added = File.ReadAllLines(app.ITunesLibrary).Single();
                 Assert.StartsWith(Path.Combine(app.Backup, "Movies"), added);
@@ -100,8 +98,7 @@ namespace iTransfer.Tests
             using (App app = new App())
             {
                 app.Get<Device>("_device").TrackDatabase.ExportProgress += (s, e) => app.Click("btnStart_Click");
-                app.Click("miExportAllMusic_Click");
-                App.Wait(() => !app.Get<bool>("_exporting"));
+                app.Export("miExportAllMusic_Click");
                 Assert.True(app.Exported("Music").Length < 4);
                 Assert.Contains("MessageBoxForm: Export cancelled", app.Dialogs);
             }
@@ -142,7 +139,7 @@ namespace iTransfer.Tests
             }
         }
 
-        static Button Button(Form f, string name) { return Controls(f).OfType<Button>().First(b => b.Name == name); }
+        public static Button Button(Form f, string name) { return Controls(f).OfType<Button>().First(b => b.Name == name); }
 
         [Fact]
         public void PlayPlaysSelectedTrack()
@@ -167,13 +164,12 @@ namespace iTransfer.Tests
                     if (!(f is FormOptions)) return App.Accept(f);
                     Controls(f).OfType<RadioButton>().First(r => r.Name == "rbSubFolderRuleGenre").Checked = true;
                     Controls(f).OfType<CheckBox>().First(c => c.Name == "cbShowExportFinishedMessageBox").Checked = false;
-                    Controls(f).OfType<Button>().First(b => b.Name == "btnOk").PerformClick();
+                    Button(f, "btnOk").PerformClick();
                     return true;
                 };
                 app.Click("miAdvancedOptions_Click");
                 app.Restart();
-                app.Click("miExportAllMusic_Click");
-                App.Wait(() => !app.Get<bool>("_exporting"));
+                app.Export("miExportAllMusic_Click");
                 Assert.Equal(new[] { "Jazz", "Pop" }, Directory.GetDirectories(Path.Combine(app.Backup, "Music")).Select(Path.GetFileName).OrderBy(d => d).ToArray());
                 Assert.DoesNotContain("MessageBoxForm: Export finished", app.Dialogs);
             }

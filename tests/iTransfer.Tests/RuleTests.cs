@@ -12,27 +12,21 @@ namespace iTransfer.Tests
     [Collection("UI")]
     public class RuleTests
     {
-        static void ExportMovies(App app)
-        {
-            app.Click("miExportAllMovies_Click");
-            App.Wait(() => !app.Get<bool>("_exporting"));
-        }
-
         [Fact]
         public void ExistingFileRenamedAndChoiceKept()
         {
             using (App app = new App())
             {
-                ExportMovies(app);
+                app.Export("miExportAllMovies_Click");
                 app.Answer = f =>
                 {
                     if (!(f is JcFormFileExist)) return App.Accept(f);
                     JobTests.Controls(f).OfType<CheckBox>().Single().Checked = true;
-                    JobTests.Controls(f).OfType<Button>().First(b => b.Name == "btnRename").PerformClick();
+                    JobTests.Button(f, "btnRename").PerformClick();
                     return true;
                 };
-                ExportMovies(app);
-                ExportMovies(app);
+                app.Export("miExportAllMovies_Click");
+                app.Export("miExportAllMovies_Click");
                 string[] files = app.Exported("Movies");
                 Assert.Equal(3, files.Length);
                 Assert.Contains(files, n => n.Contains(" (2)"));
@@ -46,9 +40,9 @@ namespace iTransfer.Tests
         {
             using (App app = new App())
             {
-                ExportMovies(app);
+                app.Export("miExportAllMovies_Click");
                 app.Answer = f => f is JcFormFileExist ? false : App.Accept(f);
-                ExportMovies(app);
+                app.Export("miExportAllMovies_Click");
                 Assert.Single(app.Exported("Movies"));
                 Assert.Equal(CopyRule.NotSure, app.Get<Config>("configAnio").CopyRule);
             }
