@@ -46,6 +46,12 @@ namespace ValbeTix
         /// instead of one per item.
         /// </summary>
         private bool _checking;
+        /// <summary>
+        /// The last check change OnItemCheck refused, and true while OnItemChecked takes back the
+        /// change that Mono's ListViewItem.Checked makes without reading NewValue.
+        /// </summary>
+        private ItemCheckEventArgs _refused;
+        private bool _undoing;
 
         #endregion
 
@@ -381,6 +387,7 @@ namespace ValbeTix
 
         protected override void OnItemCheck(ItemCheckEventArgs ice)
         {
+            if (_undoing) return;
             // While Win32.IsPressed reports Shift or Control, every check change is reverted to
             // the current value, so keyboard-modified clicks never toggle boxes.
             if (ValbeTix.Win32.IsPressed(ValbeTix.Win32.VirtualKeyStates.VK_SHIFT) || ValbeTix.Win32.IsPressed(ValbeTix.Win32.VirtualKeyStates.VK_CONTROL))
@@ -402,10 +409,19 @@ namespace ValbeTix
                 }
             }
             base.OnItemCheck(ice);
+            _refused = ice.NewValue == ice.CurrentValue ? ice : null;
         }
 
         protected override void OnItemChecked(ItemCheckedEventArgs e)
         {
+            if (_undoing) return;
+            if (_refused != null && e.Item.Index == _refused.Index && e.Item.Checked != (_refused.CurrentValue == CheckState.Checked))
+            {
+                _undoing = true;
+                e.Item.Checked = !e.Item.Checked;
+                _undoing = false;
+                return;
+            }
             // Every ItemChecked raised while a bulk helper runs is dropped here, including those
             // the base control raises per item.
             if (!_checking) base.OnItemChecked(e);

@@ -96,6 +96,14 @@ namespace iTransfer.Tests
             Start();
         }
 
+        /// <summary>Four more songs on the device make eight, two over the trial's limit.</summary>
+        public void AddSongs()
+        {
+            for (int i = 5; i <= 8; i++)
+                File.AppendAllText(Path.Combine(Device, "index.txt"), "Music\tSong " + i + "\tThe Larks\tFirst Light\tPop\t200\tMusic/track1.mp3\t\n");
+            Restart();
+        }
+
         public static void Set(string name, string value) { Environment.SetEnvironmentVariable(name, value); }
 
         public T Get<T>(string field) { return (T)Get(field); }

@@ -41,8 +41,31 @@ namespace iTransfer.Tests
                 app.Get<TextBox>("tbSearch").Text = "Blue";
                 App.Pump(200);
                 Assert.Single(lv.Items);
-                app.Click("miCheckAll_Click");
-                Assert.Equal(lv.Items.Count, lv.CheckedItems.Count);
+            }
+        }
+
+        [Fact]
+        public void CheckCommandsStopAtTrialLimit()
+        {
+            using (App app = new App())
+            {
+                app.AddSongs();
+                app.Select("Music");
+                ListView lv = app.Get<ListView>("lv");
+                string[] commands = { "miCheckAll_Click", "miInvertCheck_Click", "miCheckSelection_Click" };
+                foreach (string command in commands)
+                {
+                    app.Click("miClearCheck_Click");
+                    foreach (ListViewItem item in lv.Items) item.Selected = true;
+                    app.Click(command);
+                    App.Pump(300);
+                    Assert.Equal(6, lv.CheckedItems.Count);
+                }
+                // A click on the seventh song's box sets Checked as this line does.
+                lv.Items[6].Checked = true;
+                App.Pump(300);
+                Assert.False(lv.Items[6].Checked);
+                Assert.Equal(commands.Length + 1, app.Dialogs.Count(d => d.EndsWith(": Trial version")));
             }
         }
 
@@ -64,10 +87,7 @@ namespace iTransfer.Tests
         {
             using (App app = new App())
             {
-                // Four more songs on the device make eight, two over the trial's limit.
-                for (int i = 5; i <= 8; i++)
-                    File.AppendAllText(Path.Combine(app.Device, "index.txt"), "Music\tSong " + i + "\tThe Larks\tFirst Light\tPop\t200\tMusic/track1.mp3\t\n");
-                app.Restart();
+                app.AddSongs();
                 app.Export("miExportAllMusic_Click");
                 Assert.Equal(6, app.Exported("Music").Length);
                 Assert.Contains(app.Dialogs, d => d.StartsWith("JcFormTrial"));
