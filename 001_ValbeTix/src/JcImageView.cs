@@ -63,7 +63,7 @@ namespace ValbeTix
 		/// <summary>
 		/// -1 means no limit; otherwise only indices below this value can be selected.
 		/// </summary>
-		private int _selectLimit;
+		private int _selectLimit = -1;
 		private bool _selectOverflow;
 
 		/// <summary>
@@ -567,6 +567,8 @@ namespace ValbeTix
 			int height = (int) Math.Ceiling((double) _images.Count/_column)*_dimension;
 			if (height < ClientRectangle.Height)
 			{
+				// Back to the top, since a hidden bar leaves no way to scroll there.
+				_vsb.Value = 0;
 				_vsb.Visible = false;
 				return;
 			}

@@ -100,8 +100,9 @@ namespace ValbeTix
 			{
 				value = JcIni.Read("Strings", key, null, _lang.Value.Filename);
 			}
-			// A key missing from the current language falls back to the default language's file.
-			if (string.IsNullOrEmpty(value))
+			// A key missing from the current language falls back to the default language's file;
+			// with no default file the current language's answer stands.
+			if (string.IsNullOrEmpty(value) && _default != null)
 			{
 				value = JcIni.Read("Strings", key, null, _default.Value.Filename);
 			}

@@ -71,6 +71,8 @@ namespace ValbeTix
             InitializeComponent();
             //设置属性，启用双缓冲，去除闪烁
 			this.DoubleBuffered = true;	
+			// Rows are drawn by OnDrawItem only in an owner-draw mode.
+			this.DrawMode = DrawMode.OwnerDrawFixed;
         }
 
         #endregion

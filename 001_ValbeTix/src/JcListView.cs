@@ -35,7 +35,7 @@ namespace ValbeTix
         /// A value of -1 means no limit; any other value is compared with the item's index, not
         /// with the number of checked items.
         /// </summary>
-        private int _selectLimit;
+        private int _selectLimit = -1;
         /// <summary>
         /// Set by OnItemCheck when it refuses a check; the bulk helpers reset it before looping and
         /// stop once it turns true.
@@ -373,10 +373,9 @@ namespace ValbeTix
                             }
                         }
 
-                        // Each item needs at least as many sub-items as there are columns, because
-                        // SubItems[i] is read for every column; overlong text is trimmed with an
-                        // ellipsis.
-                        e.Graphics.DrawString(e.Item.SubItems[i].Text, this.Font, brush, new Rectangle(left + x, e.Bounds.Top + 1, this.Columns[i].Width - x, e.Bounds.Height), sf);
+                        // A column past the item's last sub-item is left blank; overlong text is
+                        // trimmed with an ellipsis.
+                        if (i < e.Item.SubItems.Count) e.Graphics.DrawString(e.Item.SubItems[i].Text, this.Font, brush, new Rectangle(left + x, e.Bounds.Top + 1, this.Columns[i].Width - x, e.Bounds.Height), sf);
                         left += this.Columns[i].Width;
                     }
                 }
@@ -507,7 +506,7 @@ namespace ValbeTix
                         {
                             g.FillRectangle(brush, r);
                         }
-                        using (Pen pen = new Pen(Color.FromArgb(107, 109, 107), 1))
+                        using (Pen pen = new Pen(_parent.HeaderSplitterColor, 1))
                         {
                             g.DrawLine(pen, r.Left, r.Bottom - 1, r.Right, r.Bottom - 1);
                         }
@@ -557,6 +556,7 @@ namespace ValbeTix
                                 }
                             }
                         }
+                        g.Dispose();
                         ValbeTix.Win32.EndPaint(m.HWnd, ref ps);
                         return;
                     }

@@ -189,10 +189,13 @@ namespace ValbeTix
             // The region is rebuilt on every paint with a fixed corner radius of 5, so it follows
             // the current size, Dock and RoundedCorner; anything outside the region is neither
             // shown nor hit-tested.
-            this.Region = new Region(GetBorderPath(new Rectangle(0, 0, this.Width, this.Height), 5));
+            using (GraphicsPath path = GetBorderPath(new Rectangle(0, 0, this.Width, this.Height), 5))
+            {
+                this.Region = new Region(path);
+            }
 
-            // With a BackgroundImage the base class paints it and the fill is skipped, but the
-            // text and image below are still drawn on top.
+            // With a BackgroundImage the base class paints it and the fill is skipped; either way
+            // base.OnPaint raises Paint, and the text and image below are still drawn on top.
             if (this.BackgroundImage != null)
             {
                 base.OnPaint(pe);
@@ -200,7 +203,8 @@ namespace ValbeTix
 			else{
 				var rect = this.ClientRectangle;
 
-				if (_colorStyle == ColorStyle.Gradient)
+				// A gradient needs a non-empty rectangle, so a collapsed panel takes the plain fill.
+				if (_colorStyle == ColorStyle.Gradient && rect.Width > 0 && rect.Height > 0)
 				{
 					// The vertical gradient runs from BeginColor at the top edge to EndColor at
 					// the bottom edge.
@@ -216,6 +220,7 @@ namespace ValbeTix
 						pe.Graphics.FillRectangle(brush, rect);
 					}
 				}
+				base.OnPaint(pe);
 			}
             
             var sf = new StringFormat();
@@ -225,7 +230,11 @@ namespace ValbeTix
             // built from TextAlign places the text.
             var textRect = new Rectangle(this.ClientRectangle.X + this.Padding.Left, this.ClientRectangle.Y + this.Padding.Top,
                 this.ClientRectangle.Width - this.Padding.Left - this.Padding.Right, this.ClientRectangle.Height - this.Padding.Top - this.Padding.Bottom);
-            pe.Graphics.DrawString(_text, this.Font, new SolidBrush(this.ForeColor), textRect, sf);
+            using (Brush brush = new SolidBrush(this.ForeColor))
+            {
+                pe.Graphics.DrawString(_text, this.Font, brush, textRect, sf);
+            }
+            sf.Dispose();
 
             //图像信息绘制
             if (_showImage && _image != null)

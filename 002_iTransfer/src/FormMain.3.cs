@@ -93,12 +93,8 @@ namespace iTransfer
                 // attached just above.
                 b = _device.ExportCameraRoll(_config.CameraRollBackupLocation, list, swAnio.GetNumberLimit(), result);
 
-                // Handlers are detached only after a normal return. If the export throws, they
-                // stay attached, and the next call adds a second copy, so each event would then
-                // run twice.
-                _device.CameraRollCheckFilePath -= new CheckFilePathEventHandler(_device_CameraRollCheckFilePath);
-                _device.ExportCameraRollProgress -= new CameraRollProgressEventHandler(_device_ExportCameraRollProgress);
-
+                // Handlers are detached in finally, after a throw too, so the next call never adds
+                // a second copy.
                 return b;
             }
             finally
@@ -117,6 +113,8 @@ namespace iTransfer
                 // exporting state with the menus disabled and the stop image on the button.
                 _exporting = false;
                 UpdateForm();
+                _device.CameraRollCheckFilePath -= new CheckFilePathEventHandler(_device_CameraRollCheckFilePath);
+                _device.ExportCameraRollProgress -= new CameraRollProgressEventHandler(_device_ExportCameraRollProgress);
                 Application.DoEvents();
             }
         }
@@ -212,9 +210,6 @@ namespace iTransfer
 
                 b = _device.PhotoDatabase.ExportAlbums(_config.PhotosBackupLocation, albums, swAnio.GetNumberLimit(), result);
 
-                _device.PhotoDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
-                _device.PhotoDatabase.ExportProgress -= new PhotoProgressEventHandler(PhotoDatabase_ExportProgress);
-
                 return b;
             }
             finally
@@ -226,6 +221,8 @@ namespace iTransfer
 
                 _exporting = false;
                 UpdateForm();
+                _device.PhotoDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
+                _device.PhotoDatabase.ExportProgress -= new PhotoProgressEventHandler(PhotoDatabase_ExportProgress);
                 Application.DoEvents();
             }
         }
@@ -261,9 +258,6 @@ namespace iTransfer
 
                 b = _device.PhotoDatabase.ExportPhotos(_config.PhotosBackupLocation, photos, swAnio.GetNumberLimit(), result);
 
-                _device.PhotoDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
-                _device.PhotoDatabase.ExportProgress -= new PhotoProgressEventHandler(PhotoDatabase_ExportProgress);
-
                 return b;
             }
             finally
@@ -275,6 +269,8 @@ namespace iTransfer
     
                 _exporting = false;
                 UpdateForm();
+                _device.PhotoDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
+                _device.PhotoDatabase.ExportProgress -= new PhotoProgressEventHandler(PhotoDatabase_ExportProgress);
                 Application.DoEvents();
             }
         }
@@ -412,9 +408,6 @@ namespace iTransfer
                 // exports do not receive it.
                 b = _device.TrackDatabase.ExportPlaylists(_config.PlaylistsBackupLocation, playlists, swAnio.GetNumberLimit(), iTunes, result);
 
-                _device.TrackDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
-                _device.TrackDatabase.ExportProgress -= new TrackProgressEventHandler(TrackDatabase_ExportProgress);
-
                 return b;
             }
             finally
@@ -426,6 +419,8 @@ namespace iTransfer
 
                 _exporting = false;
                 UpdateForm();
+                _device.TrackDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
+                _device.TrackDatabase.ExportProgress -= new TrackProgressEventHandler(TrackDatabase_ExportProgress);
                 Application.DoEvents();
             }
         }
@@ -498,9 +493,6 @@ namespace iTransfer
                         _config.PodcastsBackupLocation, _config.AudiobooksBackupLocation, _config.BooksBackupLocation, _config.RingtonesBackupLocation,
                         tracks, _config.SubFolderRule, swAnio.GetNumberLimit(), iTunes, result); ;
 
-                    _device.TrackDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
-                    _device.TrackDatabase.ExportProgress -= new TrackProgressEventHandler(TrackDatabase_ExportProgress);
-
                     JcUtility.Log(string.Format("FormMain.ExportTracks return {0}.", b));
                     return b;
                 }
@@ -514,6 +506,8 @@ namespace iTransfer
 
                     _exporting = false;
                     UpdateForm();
+                    _device.TrackDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
+                    _device.TrackDatabase.ExportProgress -= new TrackProgressEventHandler(TrackDatabase_ExportProgress);
                     Application.DoEvents();
                 }
             }
@@ -597,9 +591,6 @@ namespace iTransfer
                     // database raises the same event types as tracks.
                     b = _device.VoiceMemoDatabase.ExportMemos(_config.VoiceMemosBackupLocation, memos, swAnio.GetNumberLimit(), result); ;
 
-                    _device.VoiceMemoDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
-                    _device.VoiceMemoDatabase.ExportProgress -= new TrackProgressEventHandler(TrackDatabase_ExportProgress);
-
                     JcUtility.Log(string.Format("FormMain.ExportVoiceMemos return {0}.", b));
                     return b;
                 }
@@ -613,6 +604,8 @@ namespace iTransfer
 
                     _exporting = false;
                     UpdateForm();
+                    _device.VoiceMemoDatabase.CheckFilePath -= new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
+                    _device.VoiceMemoDatabase.ExportProgress -= new TrackProgressEventHandler(TrackDatabase_ExportProgress);
                     Application.DoEvents();
                 }
             }

@@ -374,18 +374,22 @@ namespace iTransfer
 
         /// <summary>
         /// While an export runs, the close is refused and _cancel asks the export to stop. A 100 ms
-        /// timer then keeps retrying Close until _exporting is false. _closing records that the
-        /// close came from the user.
+        /// timer, started by the first refused close only, then keeps retrying Close on the UI
+        /// thread until _exporting is false. _closing records that the close came from the user.
         /// </summary>
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (_exporting)
             {
+                if (!_closing)
+                {
+                    System.Timers.Timer timer       = new System.Timers.Timer(100);
+                    timer.SynchronizingObject       = this;
+                    timer.Elapsed                   += t_Elapsed;
+                    timer.Start();
+                }
                 _closing                            = true;
                 _cancel                             = true;
-                System.Timers.Timer timer           = new System.Timers.Timer(100);
-                timer.Elapsed                       += t_Elapsed;
-                timer.Start();
                 e.Cancel                            = true;
             }
         }
@@ -394,8 +398,12 @@ namespace iTransfer
         {
             // The window region is rebuilt on every resize so that the rounded corners (radius 5)
             // follow the new size.
-            GraphicsPath path                       = JcUtility.CreateRoundedRectanglePath(new Rectangle(0, 0, Width, Height), 5);
-            Region                                  = new Region(path);
+            Region old                              = Region;
+            using (GraphicsPath path                = JcUtility.CreateRoundedRectanglePath(new Rectangle(0, 0, Width, Height), 5))
+            {
+                Region                              = new Region(path);
+            }
+            if (old != null) old.Dispose();
         }
 
         /// <summary>
@@ -457,13 +465,14 @@ namespace iTransfer
         }
 
         /// <summary>
-        /// Runs on a timer thread every 100 ms after a refused close, until the export has
-        /// finished.
+        /// Runs on the UI thread every 100 ms after a refused close, until the export has
+        /// finished; then the timer is released and the window closes.
         /// </summary>
         void t_Elapsed(object sender, ElapsedEventArgs e)
         {
             if (!_exporting)
             {
+                ((System.Timers.Timer)sender).Dispose();
                 Close();
             }
         }

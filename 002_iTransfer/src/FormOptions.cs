@@ -143,9 +143,9 @@ namespace iTransfer {
 		/// </summary>
 		private void btnOk_Click(object sender, EventArgs e) {
 			//language
-			_config.Language = cmbLanguage.SelectedItem.ToString();
-			//skin
-			_config.Skin = cmbSkin.SelectedItem.ToString();
+			if (cmbLanguage.SelectedItem != null) _config.Language = cmbLanguage.SelectedItem.ToString();
+			//skin (a stored skin that is not listed leaves nothing selected and is kept)
+			if (cmbSkin.SelectedItem != null) _config.Skin = cmbSkin.SelectedItem.ToString();
 			//show export finished message box
 			_config.ShowExportFinishedMessageBox = cbShowExportFinishedMessageBox.Checked;
 			//check new version

@@ -179,6 +179,8 @@ namespace iTransfer.Tests
         {
             using (App app = new App())
             {
+                // A stored skin that is no longer listed is kept, and the other choices are saved.
+                app.Get<Config>("configAnio").Skin = "Removed";
                 app.Answer = f =>
                 {
                     if (!(f is FormOptions)) return App.Accept(f);
@@ -192,6 +194,7 @@ namespace iTransfer.Tests
                 app.Export("miExportAllMusic_Click");
                 Assert.Equal(new[] { "Jazz", "Pop" }, Directory.GetDirectories(Path.Combine(app.Backup, "Music")).Select(Path.GetFileName).OrderBy(d => d).ToArray());
                 Assert.DoesNotContain("MessageBoxForm: Export finished", app.Dialogs);
+                Assert.Equal("Removed", app.Get<Config>("configAnio").Skin);
             }
         }
 

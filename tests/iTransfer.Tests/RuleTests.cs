@@ -1,5 +1,7 @@
 using System;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using Microsoft.Win32;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,7 +10,7 @@ using Xunit;
 
 namespace iTransfer.Tests
 {
-    /// <summary>The rules the jobs rest on: the trial's days, a missing language key, a file that already exists.</summary>
+    /// <summary>The rules the jobs rest on: the trial's days, a missing language key, a file that already exists, the controls' defaults.</summary>
     [Collection("UI")]
     public class RuleTests
     {
@@ -86,6 +88,56 @@ namespace iTransfer.Tests
             finally
             {
                 JcLang.Current = before;
+            }
+            // With no file flagged as default, a missing key gives an empty string, not an error.
+            FieldInfo fallback = typeof(JcLang).GetField("_default", BindingFlags.Static | BindingFlags.NonPublic);
+            object english = fallback.GetValue(null);
+            try
+            {
+                fallback.SetValue(null, null);
+                Assert.Equal("", JcLang.GetString("NoSuchKey"));
+            }
+            finally
+            {
+                fallback.SetValue(null, english);
+            }
+        }
+
+        [Fact]
+        public void ControlsWorkWithDefaultSettings()
+        {
+            using (Form form = new Form())
+            {
+                JcListView list = new JcListView { CheckBoxes = true };
+                list.Items.Add("a");
+                JcImageView images = new JcImageView { Height = 150 };
+                JcListBox box = new JcListBox();
+                box.Items.Add("a");
+                int drawn = 0, painted = 0;
+                box.DrawItem += delegate { drawn++; };
+                JcPanel panel = new JcPanel();
+                panel.Paint += delegate { painted++; };
+                form.Controls.AddRange(new Control[] { list, images, box, panel });
+                form.Show();
+                App.Pump(300);
+                list.Items[0].Checked = true;
+                Assert.True(list.Items[0].Checked);
+                for (int i = 0; i < 4; i++) images.Add(new Bitmap(10, 10));
+                images.SelectAll();
+                Assert.Equal(4, images.SelectedImages.Count);
+                Assert.True(drawn > 0);
+                Assert.True(painted > 0);
+                // Scrolled down, then images removed until all fit: the view goes back to the top.
+                VScrollBar bar = images.Controls.OfType<VScrollBar>().Single();
+                bar.Value = 100;
+                while (images.Images.Count > 1) images.RemoveAt(0);
+                Assert.Equal(0, bar.Value);
+                // An owner-drawn row with only its main text, under two columns.
+                list.Columns.Add("Name");
+                list.Columns.Add("Artist");
+                using (Graphics g = list.CreateGraphics())
+                    typeof(JcListView).GetMethod("OnDrawItem", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(list, new object[] { new DrawListViewItemEventArgs(g, list.Items[0], new Rectangle(0, 0, 100, 20), 0, 0) });
             }
         }
     }
