@@ -8,7 +8,6 @@ using System.Drawing;
 using System.Diagnostics;
 using System.ServiceProcess;
 using ValbeTix;
-using ValbeTix.Win32;
 using IPod;
 using IPod.IPhoneSupport;
 using IPod.ITunesSupport;
