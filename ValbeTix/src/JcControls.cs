@@ -17,7 +17,7 @@ namespace ValbeTix
 	{
 		public JcSplitContainer()
 		{
-			BackColor = JcUtility.BackgourndColor;
+			BackColor = JcUtility.BackgroundColor;
 		}
 	}
 }

@@ -435,8 +435,7 @@ namespace ValbeTix
 		/// <param name="index">The index.</param>
 		public void RemoveAt(int index)
 		{
-			Image item = _images[index];
-			Remove(item);
+			Remove(_images[index]);
 		}
 
 		/// <summary>
@@ -582,7 +581,6 @@ namespace ValbeTix
 
 		private void DrawShadow(Graphics g, Rectangle rect)
 		{
-			Color[] colors;
 			// A faint line on the left and top edges, then four lines stepping right and down with
 			// alpha falling from 111 to 15, give a soft drop shadow.
 			using (Pen pen1 = new Pen(Color.FromArgb(15, 0, 0, 0)))
@@ -594,7 +592,7 @@ namespace ValbeTix
 					new Point(rect.X + rect.Width - 1, rect.Y - 1)
 				});
 			}
-			colors = new[]
+			Color[] colors = new[]
 			{
 				Color.FromArgb(111, 0, 0, 0),
 				Color.FromArgb(79, 0, 0, 0),

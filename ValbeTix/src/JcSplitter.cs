@@ -1,5 +1,5 @@
 /*
- * A panel whose background colour is set from JcUtility.BackgourndColor when it is constructed.
+ * A panel whose background colour is set from JcUtility.BackgroundColor when it is constructed.
  */
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -13,7 +13,7 @@ namespace ValbeTix
 		public JcSplitter()
 		{
 			InitializeComponent();
-			this.BackColor = JcUtility.BackgourndColor;
+			this.BackColor = JcUtility.BackgroundColor;
 		}
 
 		protected override void OnPaint(PaintEventArgs pe)

@@ -480,8 +480,8 @@ namespace iTransfer {
 
         private void FillBooks(Device d) {
             TrackDatabaseBase db = d.TrackDatabase;
-            TreeNode nodeAudiobooks = tv.Nodes.Add(string.Format("{0} ({1})", JcLang.GetString("Books"), db.Books["*|*|*"].Count));
-            nodeAudiobooks.Tag = "Books";
+            TreeNode nodeBooks = tv.Nodes.Add(string.Format("{0} ({1})", JcLang.GetString("Books"), db.Books["*|*|*"].Count));
+            nodeBooks.Tag = "Books";
         }
 
         private void FillRingtones(Device d) {
@@ -496,7 +496,7 @@ namespace iTransfer {
             nodePlaylists.Tag = "Playlists";
             foreach (PlaylistBase pl in db.Playlists) {
                 TreeNode nodePlaylist = nodePlaylists.Nodes.Add(pl.Name + " (" + pl.Tracks.Count.ToString() + ")");
-                nodePlaylist.ImageIndex = 3;
+                nodePlaylist.ImageIndex = ImageIndex_Playlist;
                 nodePlaylist.Tag = pl;
             }
             nodePlaylists.Expand();
@@ -535,7 +535,7 @@ namespace iTransfer {
             nodePhoto.Tag = pdb.MasterAlbum;
             foreach (Album a in pdb.Albums) {
                 TreeNode nodeAlbum = nodePhoto.Nodes.Add(a.Name + " (" + a.Photos.Count.ToString() + ")");
-                nodeAlbum.ImageIndex = 4;
+                nodeAlbum.ImageIndex = ImageIndex_PhotoAlbum;
                 nodeAlbum.Tag = a;
             }
             nodePhoto.Expand();
@@ -630,8 +630,7 @@ namespace iTransfer {
 
             iv.Clear();
             foreach (Photo p in a.Photos) {
-                Image img = p.SmallPhoto;
-                iv.Add(img);
+                iv.Add(p.SmallPhoto);
             }
 
             iv.ResumeLayout();
@@ -957,7 +956,7 @@ namespace iTransfer {
 
         #endregion Selected Photo Album
 
-        #region Selected Tracks (including such)
+        #region Selected Tracks
 
         /// <summary>
         /// Exports the selected tracks.
@@ -969,21 +968,17 @@ namespace iTransfer {
             foreach (ListViewItem i in lv.CheckedItems) {
                 tracks.Add(i.Tag as TrackBase);
             }
-            {
-                bool exporting;
-                ExportResult er = new ExportResult();
-                {
-                    bool result = false;
-                    // Voice memos go through their own export, found by comparing the selected
-                    // node with the stored memos node by reference.
-                    if(tv.SelectedNode==_nodeVoiceMemos){
-                        result = ExportVoiceMemos(tracks, true, er, out exporting);
-                    }else{
-                        result = ExportTracks(tracks, true, er, out exporting);
-                    }
-                    if (exporting) ShowExportMessage(result, er);
-                }
+            bool exporting;
+            ExportResult er = new ExportResult();
+            bool result = false;
+            // Voice memos go through their own export, found by comparing the selected
+            // node with the stored memos node by reference.
+            if(tv.SelectedNode==_nodeVoiceMemos){
+                result = ExportVoiceMemos(tracks, true, er, out exporting);
+            }else{
+                result = ExportTracks(tracks, true, er, out exporting);
             }
+            if (exporting) ShowExportMessage(result, er);
         }
 
         #endregion

@@ -81,7 +81,7 @@ namespace iTransfer
             // blocking device call begins on the UI thread.
             Application.DoEvents();
 
-            bool b = false;
+            bool finished = false;
 
             try
             {
@@ -91,18 +91,18 @@ namespace iTransfer
                 // The path, the item list and the trial cap from swAnio are handed to the device,
                 // which reports progress and file name clashes back through the two handlers
                 // attached just above.
-                b = _device.ExportCameraRoll(_config.CameraRollBackupLocation, list, swAnio.GetNumberLimit(), result);
+                finished = _device.ExportCameraRoll(_config.CameraRollBackupLocation, list, swAnio.GetNumberLimit(), result);
 
                 // Handlers are detached in finally, after a throw too, so the next call never adds
                 // a second copy.
-                return b;
+                return finished;
             }
             finally
             {
-                // This runs on both the normal and the exception path. Since b is still false
-                // after a throw, the label reads ExportTerminated, and the same text also shows
-                // when the device returns false after a cancel.
-                lblInfo.Text = b ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
+                // This runs on both the normal and the exception path. Since finished is still
+                // false after a throw, the label reads ExportTerminated, and the same text also
+                // shows when the device returns false after a cancel.
+                lblInfo.Text = finished ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
 
                 // Stop before Start resets the hint timer, so the finish message stays visible for
                 // a full interval instead of whatever was left over from earlier.
@@ -201,20 +201,20 @@ namespace iTransfer
             UpdateForm();
             Application.DoEvents();
 
-            bool b = false;
+            bool finished = false;
 
             try
             {
                 _device.PhotoDatabase.ExportProgress += new PhotoProgressEventHandler(PhotoDatabase_ExportProgress);
                 _device.PhotoDatabase.CheckFilePath += new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
 
-                b = _device.PhotoDatabase.ExportAlbums(_config.PhotosBackupLocation, albums, swAnio.GetNumberLimit(), result);
+                finished = _device.PhotoDatabase.ExportAlbums(_config.PhotosBackupLocation, albums, swAnio.GetNumberLimit(), result);
 
-                return b;
+                return finished;
             }
             finally
             {
-                lblInfo.Text = b ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
+                lblInfo.Text = finished ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
 
                 timerHint.Stop();
                 timerHint.Start();
@@ -249,20 +249,20 @@ namespace iTransfer
             UpdateForm();
             Application.DoEvents();
 
-            bool b = false;
+            bool finished = false;
 
             try
             {
                 _device.PhotoDatabase.ExportProgress += new PhotoProgressEventHandler(PhotoDatabase_ExportProgress);
                 _device.PhotoDatabase.CheckFilePath += new CheckFilePathEventHandler(PhotoDatabase_CheckFilePath);
 
-                b = _device.PhotoDatabase.ExportPhotos(_config.PhotosBackupLocation, photos, swAnio.GetNumberLimit(), result);
+                finished = _device.PhotoDatabase.ExportPhotos(_config.PhotosBackupLocation, photos, swAnio.GetNumberLimit(), result);
 
-                return b;
+                return finished;
             }
             finally
             {
-                lblInfo.Text = b ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
+                lblInfo.Text = finished ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
 
                 timerHint.Stop();
                 timerHint.Start();
@@ -361,12 +361,12 @@ namespace iTransfer
             }
         }
 
-        bool ExportPlaylists(List<PlaylistBase> playlists, bool showUI, ExportResult result, out bool isTerminated)
+        bool ExportPlaylists(List<PlaylistBase> playlists, bool showUI, ExportResult result, out bool isStarted)
         {
-            // isTerminated stays false when the user backs out of a dialog, and becomes true once
+            // isStarted stays false when the user backs out of a dialog, and becomes true once
             // the export has actually started. This lets callers tell a declined prompt apart from
             // a stopped export.
-            isTerminated = false;
+            isStarted = false;
 
             if (_device == null)
                 return false;
@@ -384,7 +384,7 @@ namespace iTransfer
                     return false;
             }
 
-            isTerminated = true;
+            isStarted = true;
 
             lblInfo.Text = JcLang.GetString("BeginExport");
 
@@ -395,7 +395,7 @@ namespace iTransfer
             UpdateForm();
             Application.DoEvents();
 
-            bool b = false;
+            bool finished = false;
 
             try
             {
@@ -406,13 +406,13 @@ namespace iTransfer
 
                 // The iTunes object is passed to the device here, while the photo and camera roll
                 // exports do not receive it.
-                b = _device.TrackDatabase.ExportPlaylists(_config.PlaylistsBackupLocation, playlists, swAnio.GetNumberLimit(), iTunes, result);
+                finished = _device.TrackDatabase.ExportPlaylists(_config.PlaylistsBackupLocation, playlists, swAnio.GetNumberLimit(), iTunes, result);
 
-                return b;
+                return finished;
             }
             finally
             {
-                lblInfo.Text = b ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
+                lblInfo.Text = finished ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
 
                 timerHint.Stop();
                 timerHint.Start();
@@ -429,13 +429,13 @@ namespace iTransfer
         /// The logging here wraps the whole method: any exception is written to the log and then
         /// rethrown unchanged to the caller.
         /// </summary>
-        bool ExportTracks(List<TrackBase> tracks, bool showUI, ExportResult result, out bool isTerminated)
+        bool ExportTracks(List<TrackBase> tracks, bool showUI, ExportResult result, out bool isStarted)
         {
             JcUtility.Log("FormMain.ExportTracks...");
 
             try
             {
-                isTerminated = false;
+                isStarted = false;
 
 
                 if (_device == null)
@@ -467,7 +467,7 @@ namespace iTransfer
 
 
                 JcUtility.Log("UpdateForm...");
-                isTerminated = true;
+                isStarted = true;
 
                 lblInfo.Text = JcLang.GetString("BeginExport");
 
@@ -480,7 +480,7 @@ namespace iTransfer
 
                 JcUtility.Log("call TrackDatabase.ExportTracks...");
 
-                bool b = false;
+                bool finished = false;
 
                 try
                 {
@@ -489,17 +489,17 @@ namespace iTransfer
 
                     // Each kind of track goes to its own configured folder, and SubFolderRule
                     // decides the layout below that folder.
-                    b = _device.TrackDatabase.ExportTracks(_config.MusicBackupLocation, _config.MoviesBackupLocation, _config.TVShowsBackupLocation,
+                    finished = _device.TrackDatabase.ExportTracks(_config.MusicBackupLocation, _config.MoviesBackupLocation, _config.TVShowsBackupLocation,
                         _config.PodcastsBackupLocation, _config.AudiobooksBackupLocation, _config.BooksBackupLocation, _config.RingtonesBackupLocation,
-                        tracks, _config.SubFolderRule, swAnio.GetNumberLimit(), iTunes, result); ;
+                        tracks, _config.SubFolderRule, swAnio.GetNumberLimit(), iTunes, result);
 
-                    JcUtility.Log(string.Format("FormMain.ExportTracks return {0}.", b));
-                    return b;
+                    JcUtility.Log(string.Format("FormMain.ExportTracks return {0}.", finished));
+                    return finished;
                 }
                 finally
                 {
                     JcUtility.Log("finally UpdateForm...");
-                    lblInfo.Text = b ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
+                    lblInfo.Text = finished ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
 
                     timerHint.Stop();
                     timerHint.Start();
@@ -535,13 +535,13 @@ namespace iTransfer
             Application.DoEvents();
         }
 
-        bool ExportVoiceMemos(List<TrackBase> memos, bool showUI, ExportResult result, out bool isTerminated)
+        bool ExportVoiceMemos(List<TrackBase> memos, bool showUI, ExportResult result, out bool isStarted)
         {
             JcUtility.Log("FormMain.ExportVoiceMemos...");
 
             try
             {
-                isTerminated = false;
+                isStarted = false;
 
 
                 if (_device == null)
@@ -567,7 +567,7 @@ namespace iTransfer
 
 
                 JcUtility.Log("UpdateForm...");
-                isTerminated = true;
+                isStarted = true;
 
                 lblInfo.Text = JcLang.GetString("BeginExport");
 
@@ -580,7 +580,7 @@ namespace iTransfer
 
                 JcUtility.Log("call VoiceMemoDatabase.ExportMemos...");
 
-                bool b = false;
+                bool finished = false;
 
                 try
                 {
@@ -589,15 +589,15 @@ namespace iTransfer
 
                     // Voice memos use the track progress and clash handlers, because their
                     // database raises the same event types as tracks.
-                    b = _device.VoiceMemoDatabase.ExportMemos(_config.VoiceMemosBackupLocation, memos, swAnio.GetNumberLimit(), result); ;
+                    finished = _device.VoiceMemoDatabase.ExportMemos(_config.VoiceMemosBackupLocation, memos, swAnio.GetNumberLimit(), result);
 
-                    JcUtility.Log(string.Format("FormMain.ExportVoiceMemos return {0}.", b));
-                    return b;
+                    JcUtility.Log(string.Format("FormMain.ExportVoiceMemos return {0}.", finished));
+                    return finished;
                 }
                 finally
                 {
                     JcUtility.Log("finally UpdateForm...");
-                    lblInfo.Text = b ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
+                    lblInfo.Text = finished ? JcLang.GetString("ExportFinished") : JcLang.GetString("ExportTerminated");
 
                     timerHint.Stop();
                     timerHint.Start();

@@ -54,7 +54,7 @@ namespace iTransfer
         private iTunes _iTunes;
         private bool _closing;
         private Config _config;
-        private Thread _t;
+        private Thread _photoThread;
         private bool _stop;
 
         private IContainer components;
@@ -338,8 +338,8 @@ namespace iTransfer
             // _stop must be false before the thread starts, because LoadSmallPhotos is stopped by
             // setting _stop and joined in FormClosed.
             _stop                     = false;
-            _t                        = new Thread(LoadSmallPhotos);
-            _t.Start();
+            _photoThread              = new Thread(LoadSmallPhotos);
+            _photoThread.Start();
             // Runs once. If the settings file exists, its first four lines become the music,
             // movies, playlists and photos locations, in that order. ReadLine returns null for any
             // line the file lacks. FirstRun is cleared even when the file is absent.
@@ -385,7 +385,7 @@ namespace iTransfer
                 {
                     System.Timers.Timer timer       = new System.Timers.Timer(100);
                     timer.SynchronizingObject       = this;
-                    timer.Elapsed                   += t_Elapsed;
+                    timer.Elapsed                   += timer_Elapsed;
                     timer.Start();
                 }
                 _closing                            = true;
@@ -414,7 +414,7 @@ namespace iTransfer
         {
             Device.Uninit();
             _stop = true;
-            _t.Join();
+            _photoThread.Join();
         }
 
         private void llWebsite_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
@@ -468,7 +468,7 @@ namespace iTransfer
         /// Runs on the UI thread every 100 ms after a refused close, until the export has
         /// finished; then the timer is released and the window closes.
         /// </summary>
-        void t_Elapsed(object sender, ElapsedEventArgs e)
+        void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
             if (!_exporting)
             {
