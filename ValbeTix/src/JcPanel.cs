@@ -189,12 +189,10 @@ namespace ValbeTix
             // The region is rebuilt on every paint with a fixed corner radius of 5, so it follows
             // the current size, Dock and RoundedCorner; anything outside the region is neither
             // shown nor hit-tested.
-            Region old = this.Region;
             using (GraphicsPath path = GetBorderPath(new Rectangle(0, 0, this.Width, this.Height), 5))
             {
-                this.Region = new Region(path);
+                JcUtility.SetRegion(this, path);
             }
-            if (old != null) old.Dispose();
 
             // With a BackgroundImage the base class paints it and the fill is skipped; either way
             // base.OnPaint raises Paint, and the text and image below are still drawn on top.

@@ -93,8 +93,6 @@ namespace iTransfer
                 // attached just above.
                 finished = _device.ExportCameraRoll(_config.CameraRollBackupLocation, list, swAnio.GetNumberLimit(), result);
 
-                // Handlers are detached in finally, after a throw too, so the next call never adds
-                // a second copy.
                 return finished;
             }
             finally
@@ -113,6 +111,8 @@ namespace iTransfer
                 // exporting state with the menus disabled and the stop image on the button.
                 _exporting = false;
                 UpdateForm();
+                // Handlers are detached here, after a throw too, so the next call never adds a
+                // second copy.
                 _device.CameraRollCheckFilePath -= new CheckFilePathEventHandler(_device_CameraRollCheckFilePath);
                 _device.ExportCameraRollProgress -= new CameraRollProgressEventHandler(_device_ExportCameraRollProgress);
                 Application.DoEvents();

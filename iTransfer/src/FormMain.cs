@@ -398,12 +398,10 @@ namespace iTransfer
         {
             // The window region is rebuilt on every resize so that the rounded corners (radius 5)
             // follow the new size.
-            Region old                              = Region;
             using (GraphicsPath path                = JcUtility.CreateRoundedRectanglePath(new Rectangle(0, 0, Width, Height), 5))
             {
-                Region                              = new Region(path);
+                JcUtility.SetRegion(this, path);
             }
-            if (old != null) old.Dispose();
         }
 
         /// <summary>
